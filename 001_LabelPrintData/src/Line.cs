@@ -93,9 +93,9 @@ namespace LabelPrint.Data
             }
             set
             {
+                base.Location = value;
                 _startPoint = base.Location;
                 _endPoint = new PointF(base.Location.X + base.Size.Width, base.Location.Y + base.Size.Height);
-                base.Location = value;
             }
         }
         [Category("布  局"), Description("获取或设置尺寸")]
