@@ -33,7 +33,7 @@ namespace ixleVik
         private string _hitTextPrefix;
         private int _HitNumberLength;
         private bool _showPopuMenu;
-        private List<ImageInfo> _imageList;
+        private List<ImageInfo> _imageList = new List<ImageInfo>();
 
         private int _activeImageIndex;
         #endregion

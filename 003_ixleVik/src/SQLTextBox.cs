@@ -79,7 +79,7 @@ namespace ixleVik
 				Font newf=new Font(this.Font.Name,this.Font.Size,FontStyle.Bold);
 				SelectionFont=newf;
 				Sindex++;
-				if(Sindex+text.Length >=Text.Length)
+				if(Sindex+text.Length >Text.Length)
 				{
 					break;
 				}
