@@ -51,7 +51,7 @@ namespace LabelPrint.UIControls
         public BaseGraphicsPropertyEditor()
         {
             InitializeComponent();
-            CurrentLayerIndex = Document.LayerIndex.TOP;
+            CurrentLayerIndex = Document.LayerIndex.Custom;
             // Assigning null runs FillData and SetEnabled, which clear the controls and disable
             // the whole panel until a real element is assigned.
             Data = null;
@@ -136,21 +136,21 @@ namespace LabelPrint.UIControls
                 txtLocationY.Text = _data.Location.Y.ToString();
                 txtSizeWidth.Text = _data.Size.Width.ToString();
                 txtSizeHeight.Text = _data.Size.Height.ToString();
-                // Maps R0, R90, R180 and R270 to items 0–3 ("0", "90", "180", "270"). Any other
-                // value leaves the previous selection in place.
-                if (_data.RotationAngle == BaseGraphics.RotationStyles.R0)
+                // Maps Angle0, Angle90, Angle180 and Angle270 to items 0–3 ("0", "90", "180",
+                // "270"). Any other value leaves the previous selection in place.
+                if (_data.RotationAngle == BaseGraphics.RotationStyles.Angle0)
                 {
                     cbRotationAngle.SelectedIndex = 0;
                 }
-                else if (_data.RotationAngle == BaseGraphics.RotationStyles.R90)
+                else if (_data.RotationAngle == BaseGraphics.RotationStyles.Angle90)
                 {
                     cbRotationAngle.SelectedIndex = 1;
                 }
-                else if (_data.RotationAngle == BaseGraphics.RotationStyles.R180)
+                else if (_data.RotationAngle == BaseGraphics.RotationStyles.Angle180)
                 {
                     cbRotationAngle.SelectedIndex = 2;
                 }
-                else if (_data.RotationAngle == BaseGraphics.RotationStyles.R270)
+                else if (_data.RotationAngle == BaseGraphics.RotationStyles.Angle270)
                 {
                     cbRotationAngle.SelectedIndex = 3;
                 }
@@ -160,7 +160,7 @@ namespace LabelPrint.UIControls
                 ckLocked.Checked = _data.Locked;
                 // Display only: this check box is disabled in the designer and has no handler, so
                 // read-only state can't be changed here.
-                ckReadOnly.Checked = _data.Power == BaseGraphics.PowerLevel.READ_ONLY;
+                ckReadOnly.Checked = _data.Power != BaseGraphics.PowerLevel.User;
             }
             isFillingData = false;
         }
@@ -178,7 +178,7 @@ namespace LabelPrint.UIControls
             Enabled = true;
             // Read-only elements keep colour, anti-aliasing and lock editable; only name,
             // position, size and rotation are blocked.
-            if (_data.Power == BaseGraphics.PowerLevel.READ_ONLY)
+            if (_data.Power != BaseGraphics.PowerLevel.User)
             {
                 txtName.Enabled = false;
                 txtLocationX.Enabled = false;
