@@ -57,7 +57,7 @@ namespace LabelPrint.Example
             };
             DropDownPicker alignmentPicker = new DropDownPicker { ValueType = DropDownPicker.TValueType.ContentAlignment, Value = ContentAlignment.MiddleCenter };
             DropDownPicker anchorPicker = new DropDownPicker { ValueType = DropDownPicker.TValueType.Anchor, Value = AnchorStyles.Top | AnchorStyles.Left };
-            ListImageView images = new ListImageView { Size = new Size(300, 160) };
+            ListImageView images = new ListImageView { Size = new Size(300, 160), ShowPopuMenu = true };
             images.AddImage(image);
             images.AddImage(new Bitmap(32, 32));
             SQLTextBox sql = new SQLTextBox { Size = new Size(300, 160), Text = "SELECT Name FROM Labels WHERE Id = 1" };

@@ -1,5 +1,8 @@
+using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ixleVik;
 using Xunit;
@@ -69,9 +72,9 @@ namespace LabelPrint.Tests
 
         private class ClickableListImageView : ListImageView
         {
-            public void ClickAt(Point point)
+            public void ClickAt(Point point, MouseButtons button = MouseButtons.Left)
             {
-                OnMouseClick(new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0));
+                OnMouseClick(new MouseEventArgs(button, 1, point.X, point.Y, 0));
             }
         }
 
@@ -114,6 +117,55 @@ namespace LabelPrint.Tests
             Assert.Equal(0, view.ImageCount);
             Assert.False(view.RemoveCurrentImage());
             Assert.Equal("截图001", AddAndTitle(view));
+        }
+
+        [Fact]
+        public void ListImageViewPopupMenuRenamesAndExportsTheActiveImage()
+        {
+            ClickableListImageView view = new ClickableListImageView { Size = new Size(146, 400), ShowPopuMenu = true };
+            Bitmap bitmap = new Bitmap(20, 10);
+            bitmap.SetPixel(3, 4, Color.Red);
+            view.AddImage(bitmap);
+            view.AddImage(new Bitmap(20, 10));
+            view.ClickAt(new Point(20, 10), MouseButtons.Right);
+            ContextMenuStrip menu = (ContextMenuStrip)typeof(ListImageView).GetField("PopuMenu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+            Assert.True(menu.Visible);
+            ToolStripItem rename = menu.Items["重命名ToolStripMenuItem"];
+
+            AnswerDialog("截图001", "标签图", "OK");
+            rename.PerformClick();
+            Assert.Equal("标签图", view.ActiveImageTitle);
+            Assert.Same(bitmap, view["标签图"]);
+            AnswerDialog("标签图", "", "OK");
+            rename.PerformClick();
+            Assert.Equal("标签图", view.ActiveImageTitle);
+
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            AnswerDialog("标签图", file, "Save");
+            menu.Items["导出图片EToolStripMenuItem"].PerformClick();
+            using (Bitmap saved = new Bitmap(file))
+            {
+                Assert.Equal(bitmap.Size, saved.Size);
+                Assert.Equal(Color.Red.ToArgb(), saved.GetPixel(3, 4).ToArgb());
+            }
+            File.Delete(file);
+        }
+
+        private static void AnswerDialog(string shownText, string answer, string button)
+        {
+            Timer timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToArray())
+                {
+                    Control field = open.Controls.Cast<Control>().FirstOrDefault(c => c.Text == shownText);
+                    if (field == null) continue;
+                    timer.Dispose();
+                    field.Text = answer;
+                    open.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
+                }
+            };
+            timer.Start();
         }
 
         private static string AddAndTitle(ListImageView view)

@@ -266,10 +266,18 @@ namespace ixleVik
 
         private void 重命名ToolStripMenuItem_Click( object sender, EventArgs e )
         {
+            string title = Microsoft.VisualBasic.Interaction.InputBox( "请输入新名称：", "重命名", this.ActiveImageTitle, -1, -1 );
+            if ( title == "" ) return;
+            this._imageList[_activeImageIndex].Title = title;
+            this.Invalidate();
         }
 
         private void 导出图片EToolStripMenuItem_Click( object sender, EventArgs e )
         {
+            SaveFileDialog dialog = new SaveFileDialog();
+            dialog.Filter = "PNG 图片(*.png)|*.png";
+            dialog.FileName = this.ActiveImageTitle;
+            if ( dialog.ShowDialog() == DialogResult.OK ) this.ActiveImage.Save( dialog.FileName, System.Drawing.Imaging.ImageFormat.Png );
         }
 
         private void ListImageView_Paint( object sender, PaintEventArgs e )
