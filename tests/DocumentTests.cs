@@ -110,6 +110,10 @@ namespace LabelPrint.Tests
             Assert.Same(copy.BackgroundLayer, page.BackgroundPage.Parent);
             Assert.Same(copy.TemplateLayerCurrentPage, page.TemplatePage);
             Assert.False(copy.AllowDeletePage(page.BackgroundPage));
+
+            // A custom page made without a document, or cloned out of one, has no pages to relink.
+            Assert.Equal("定制2", new PageEx { Name = "定制2" }.Clone(copy).Name);
+            Assert.Null(custom1.Clone(null).MyDoc);
         }
     }
 }

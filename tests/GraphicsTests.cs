@@ -71,6 +71,10 @@ namespace LabelPrint.Tests
             Line copy = (Line)line.Clone(doc);
             Assert.Equal(new PointF(20, 3), copy.EndPoint);
             Assert.Equal(new PointF(0, 0), copy.StartPoint);
+            copy.EndPointArrawStyle.IsFill = false;
+            copy.StartPointArrawStyle.ArrawSize = new SizeF(3, 3);
+            Assert.True(line.EndPointArrawStyle.IsFill);
+            Assert.Equal(new SizeF(1, 1), line.StartPointArrawStyle.ArrawSize);
         }
 
         [Fact]

@@ -223,6 +223,7 @@ namespace LabelPrint.Data
 		{
 			newData._tabIndex = 0;
 			newData._tabStop = this._tabStop;
+			newData._visible = this._visible;
 			newData._parent = null;
 			newData._name = this._name;
 		}

@@ -262,11 +262,11 @@ namespace LabelPrint.Data
 					this.SetAlarmMessage(sb.ToString());
 					return;
 				}
-				if (value != null)
+				if (value != null && base.Parent == null)
 				{
 					this.MyDoc = value.MyDoc;
 				}
-				else
+				else if (base.Parent == null)
 				{
 					this.MyDoc = null;
 				}

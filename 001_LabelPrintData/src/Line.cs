@@ -47,6 +47,13 @@ namespace LabelPrint.Data
                 _isFill = true;
             }
             #endregion
+
+            #region 克隆
+            public ArrawStyle Clone()
+            {
+                return (ArrawStyle)MemberwiseClone();
+            }
+            #endregion
         }
         #endregion
 
@@ -167,8 +174,8 @@ namespace LabelPrint.Data
             newData._lineWidth = this._lineWidth;
             newData._startPoint = _startPoint;
             newData._endPoint = _endPoint;
-            newData._startPointArrawStyle = this._startPointArrawStyle;
-            newData._endPointArrawStyle = this._endPointArrawStyle;
+            newData._startPointArrawStyle = this._startPointArrawStyle.Clone();
+            newData._endPointArrawStyle = this._endPointArrawStyle.Clone();
         }
         #endregion
     }

@@ -72,21 +72,27 @@ namespace LabelPrint.Data
         {
             base.FillMyFields(newData);
 
-            foreach (Page variablePage in newData.MyDoc.BackgroundLayer.Items)
+            if (newData.MyDoc != null && _backgroundPage != null)
             {
-                if (variablePage.Name == _backgroundPage.Name)
+                foreach (Page variablePage in newData.MyDoc.BackgroundLayer.Items)
                 {
-                    newData._backgroundPage = variablePage;
-                    break;
+                    if (variablePage.Name == _backgroundPage.Name)
+                    {
+                        newData._backgroundPage = variablePage;
+                        break;
+                    }
                 }
             }
 
-            foreach (Page conditionPage in newData.MyDoc.TemplateLayer.Items)
+            if (newData.MyDoc != null && _templatePage != null)
             {
-                if (conditionPage.Name == _templatePage.Name)
+                foreach (Page conditionPage in newData.MyDoc.TemplateLayer.Items)
                 {
-                    newData._templatePage = conditionPage;
-                    break;
+                    if (conditionPage.Name == _templatePage.Name)
+                    {
+                        newData._templatePage = conditionPage;
+                        break;
+                    }
                 }
             }
         }

@@ -43,7 +43,7 @@ namespace LabelPrint.Data
         public PageSetting Clone()
         {
             PageSetting newData = new PageSetting();
-            newData._pageMargin = this._pageMargin;
+            newData._pageMargin = this._pageMargin == null ? null : (Margins)this._pageMargin.Clone();
             newData._entrancePaperDirection = this._entrancePaperDirection;
             newData._pageSize = this._pageSize;
             newData._pageHasChamfer = this._pageHasChamfer;

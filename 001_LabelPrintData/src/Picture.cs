@@ -56,6 +56,7 @@ namespace LabelPrint.Data
         {
             base.FillMyFields(newData);
             newData._transparent = this._transparent;
+            newData._image.Dispose();
             newData._image = this._image;
         }
         #endregion

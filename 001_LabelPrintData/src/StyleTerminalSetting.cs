@@ -79,14 +79,14 @@ namespace LabelPrint.Data
 			if (strColCenterOffsets.Length == 1)
 			{
 				// 说明各列所提供均为全局静态数据
-				tempOffset = Single.Parse(_columnCenterSpace);
+				tempOffset = Single.Parse(_columnCenterSpace, System.Globalization.CultureInfo.InvariantCulture);
 				x += (float)colIndex * tempOffset;
 			}
 			else
 			{
 				for(int i = 0; i < colIndex; i++)
 				{
-					tempOffset = Single.Parse(strColCenterOffsets[i]);
+					tempOffset = Single.Parse(strColCenterOffsets[i], System.Globalization.CultureInfo.InvariantCulture);
 					x += tempOffset;
 				}
 			}
