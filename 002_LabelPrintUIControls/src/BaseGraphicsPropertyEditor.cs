@@ -97,8 +97,8 @@ namespace LabelPrint.UIControls
             set
             {
                 _data = value;
-                // SetEnabled runs after this line and sets the combo's Enabled again from the
-                // element's PowerLevel, so the final state comes from SetEnabled.
+                // Only a text or a picture may be rotated; SetEnabled keeps this for editable
+                // elements and turns the combo off for read-only ones.
                 cbRotationAngle.Enabled = _data is Character || _data is Picture;
                 FillData();
                 SetEnabled();
@@ -194,7 +194,7 @@ namespace LabelPrint.UIControls
                 txtLocationY.Enabled = true;
                 txtSizeWidth.Enabled = true;
                 txtSizeHeight.Enabled = true;
-                cbRotationAngle.Enabled = true;
+                cbRotationAngle.Enabled = _data is Character || _data is Picture;
             }
         }
 
