@@ -117,6 +117,16 @@ namespace LabelPrint.Tests
             Assert.Equal(0, view.ImageCount);
             Assert.False(view.RemoveCurrentImage());
             Assert.Equal("截图001", AddAndTitle(view));
+            view.HitTextPrefix = "图";
+            Assert.Equal("图001", AddAndTitle(view));
+            Assert.Equal("图002", AddAndTitle(view));
+
+            // Moving the selection down while scrolled scrolls the view down with it.
+            view.Size = new Size(146, 120);
+            view.AutoScrollPosition = new Point(0, 50);
+            view.ActiveImageIndex = 0;
+            Assert.True(view.MoveImageDown());
+            Assert.True(-view.AutoScrollPosition.Y > 50, "scrolled to " + -view.AutoScrollPosition.Y);
         }
 
         [Fact]

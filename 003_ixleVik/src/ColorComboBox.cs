@@ -309,7 +309,10 @@ namespace ixleVik
             // 15-pixel-high item at Y 30 it starts at Y 32 with height 10, and DrawRectangle's
             // outline reaches one pixel further, to Y 42.
             r.Height=e.Bounds.Height-5;
-            e.Graphics.FillRectangle(new SolidBrush(ci.Color),r);
+            using(SolidBrush swatch=new SolidBrush(ci.Color))
+            {
+                e.Graphics.FillRectangle(swatch,r);
+            }
             e.Graphics.DrawRectangle(SystemPens.WindowText,r);
             Brush tb;
             // Selected rows use the system highlight-text brush so the name stays readable on the
@@ -322,10 +325,10 @@ namespace ixleVik
             {
                 tb=SystemBrushes.WindowText;
             }
-            // The text starts at Bounds.X plus r.X plus the swatch width plus 2; with a Bounds.X
-            // of 0 that is 22. It is centred vertically by integer division: an item height of 15
+            // The text starts at r.X, which already holds Bounds.X, plus the swatch width plus 2;
+            // with a Bounds.X of 0 that is 22. It is centred vertically by integer division: an item height of 15
             // and a font height of 13 give an offset of 1.
-            e.Graphics.DrawString(ci.Text,this.Font,tb,e.Bounds.X+r.X+r.Width+2,e.Bounds.Y+(e.Bounds.Height-this.Font.Height)/2);
+            e.Graphics.DrawString(ci.Text,this.Font,tb,r.X+r.Width+2,e.Bounds.Y+(e.Bounds.Height-this.Font.Height)/2);
             if((e.State & DrawItemState.NoFocusRect)==0)
             {
                 e.DrawFocusRectangle();

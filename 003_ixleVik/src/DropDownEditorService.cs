@@ -128,9 +128,9 @@ namespace ixleVik
 
             Point location = _picker.Parent.PointToScreen(_picker.Location);
 
-            // pull out the primary screen rect.
+            // pull out the rect of the screen the picker is on.
 
-            Rectangle workingArea = Screen.PrimaryScreen.WorkingArea;
+            Rectangle workingArea = Screen.FromControl(_picker).WorkingArea;
 
             if (location.X < workingArea.X)
             {

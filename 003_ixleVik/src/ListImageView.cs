@@ -317,8 +317,10 @@ namespace ixleVik
         #region 私有方法
         private int MeasureTextHeight()
         {
-            Graphics g = this.CreateGraphics();
-            return (int)g.MeasureString( "标题", this.Font ).Height;
+            using ( Graphics g = this.CreateGraphics() )
+            {
+                return (int)g.MeasureString( "标题", this.Font ).Height;
+            }
         }
 
         private int GetImageIndex( string title )
@@ -478,11 +480,11 @@ namespace ixleVik
             this._activeImageIndex += flag;
             if ( this._arrangeDirection == Direction.Vert )
             {
-                AutoScrollPosition = new Point( 0, -1 * ( this.AutoScrollPosition.Y + this._imageList[_activeImageIndex].OutlineRegionBound.Height ) );
+                AutoScrollPosition = new Point( 0, -1 * ( this.AutoScrollPosition.Y - flag * this._imageList[_activeImageIndex].OutlineRegionBound.Height ) );
             }
             else
             {
-                AutoScrollPosition = new Point( -1 * ( this.AutoScrollPosition.X + this._imageList[_activeImageIndex].OutlineRegionBound.Width ), 0 );
+                AutoScrollPosition = new Point( -1 * ( this.AutoScrollPosition.X - flag * this._imageList[_activeImageIndex].OutlineRegionBound.Width ), 0 );
             }
 
             this.Invalidate();
@@ -512,6 +514,7 @@ namespace ixleVik
                         penBorder.DashStyle = DashStyle.Dot;
                         g.DrawPath( penBorder, path );
                     }
+                    path.Dispose();
                     #endregion
                 }
                 g.DrawImage( imgInfo.BMP, imgInfo.OutlineBitmapRect );
@@ -538,8 +541,8 @@ namespace ixleVik
                 int keyCurr = 0;
                 foreach ( ImageInfo item in _imageList )
                 {
-                    keyCurr = int.Parse( item.ID.Substring( _hitTextPrefix.Length ) );
-                    if ( keyCurr > newKey ) newKey = keyCurr;
+                    // 只统计以当前前缀开头的编号，前缀改过后旧编号不再参与
+                    if ( item.ID.StartsWith( _hitTextPrefix ) && int.TryParse( item.ID.Substring( _hitTextPrefix.Length ), out keyCurr ) && keyCurr > newKey ) newKey = keyCurr;
                 }
                 newKey += 1;
             }

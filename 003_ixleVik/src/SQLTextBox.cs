@@ -17,6 +17,11 @@ namespace ixleVik
 		/// Variable nécessaire au concepteur.
 		/// </summary>
 		private System.ComponentModel.IContainer components;
+
+		/// <summary>
+		/// Bold font shared by every match; the text keeps a reference to it, so it lives until Dispose.
+		/// </summary>
+		private Font boldFont;
 		
 		[DllImport("user32", EntryPoint="SendMessage")]
 		extern static int SendMessage(IntPtr hwnd, int wMsg, int wParam, IntPtr lParam); 
@@ -41,6 +46,10 @@ namespace ixleVik
 				if (components != null) 
 				{
 					components.Dispose();
+				}
+				if (boldFont != null)
+				{
+					boldFont.Dispose();
 				}
 			}
 			base.Dispose( disposing );
@@ -72,12 +81,15 @@ namespace ixleVik
 				Sindex=Find(text,0,-1,RichTextBoxFinds.WholeWord);
 			}
 
+			if(boldFont==null||boldFont.Name!=this.Font.Name||boldFont.Size!=this.Font.Size)
+			{
+				boldFont=new Font(this.Font.Name,this.Font.Size,FontStyle.Bold);
+			}
 			while(Sindex>=0)
 			{
 				Select(Sindex,text.Length);
 				SelectionColor=color;
-				Font newf=new Font(this.Font.Name,this.Font.Size,FontStyle.Bold);
-				SelectionFont=newf;
+				SelectionFont=boldFont;
 				Sindex++;
 				if(Sindex+text.Length >Text.Length)
 				{
