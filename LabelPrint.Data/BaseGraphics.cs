@@ -64,7 +64,7 @@ namespace LabelPrint.Data
 		/// <summary>
 		/// 构造
 		/// </summary>
-		public BaseGraphics() : this((Document)null)  
+		public BaseGraphics() : this(null)  
 		{
 		}
 

@@ -65,7 +65,7 @@ namespace LabelPrint.Data
 
         #region 初始化
         public Line()
-            : this((Document)null)
+            : this(null)
         {
         }
         public Line(Document doc)
@@ -90,7 +90,7 @@ namespace LabelPrint.Data
         }
         #endregion
         #region 属性
-        #region 从BaseGrahics中重载
+        #region 从BaseGraphics中重载
         [Category("布  局"), Description("获取或设置位置坐标")]
         public override PointF Location
         {

@@ -14,7 +14,7 @@ namespace LabelPrint.Data
 		/// <summary>
 		/// 构造
 		/// </summary>
-		public Page() : this((Document)null)
+		public Page() : this(null)
 		{
 		}
 

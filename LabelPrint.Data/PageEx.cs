@@ -15,7 +15,7 @@ namespace LabelPrint.Data
 
         #region 初始化
         public PageEx()
-            : this((Document)null)
+            : this(null)
         {
         }
         public PageEx(Document doc)
@@ -74,11 +74,11 @@ namespace LabelPrint.Data
 
             if (newData.MyDoc != null && _backgroundPage != null)
             {
-                foreach (Page variablePage in newData.MyDoc.BackgroundLayer.Items)
+                foreach (Page backgroundPage in newData.MyDoc.BackgroundLayer.Items)
                 {
-                    if (variablePage.Name == _backgroundPage.Name)
+                    if (backgroundPage.Name == _backgroundPage.Name)
                     {
-                        newData._backgroundPage = variablePage;
+                        newData._backgroundPage = backgroundPage;
                         break;
                     }
                 }
@@ -86,11 +86,11 @@ namespace LabelPrint.Data
 
             if (newData.MyDoc != null && _templatePage != null)
             {
-                foreach (Page conditionPage in newData.MyDoc.TemplateLayer.Items)
+                foreach (Page templatePage in newData.MyDoc.TemplateLayer.Items)
                 {
-                    if (conditionPage.Name == _templatePage.Name)
+                    if (templatePage.Name == _templatePage.Name)
                     {
-                        newData._templatePage = conditionPage;
+                        newData._templatePage = templatePage;
                         break;
                     }
                 }

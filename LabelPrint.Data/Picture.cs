@@ -14,7 +14,7 @@ namespace LabelPrint.Data
         private Image _image;
         #region 初始化
         public Picture()
-            : this((Document)null)
+            : this(null)
         {
         }
         public Picture(Document doc)

@@ -15,9 +15,9 @@ namespace LabelPrint.Data
         private Color _fillColor;
         private bool _hasChamfer;
         private float _chamferRadius;
-        #region 初始华
+        #region 初始化
         public Square()
-            : this((Document)null)
+            : this(null)
         {
         }
         public Square(Document doc)

@@ -67,27 +67,23 @@ namespace LabelPrint.Data
 		/// <returns></returns>
 		public PointF GetUnitLocation(PageSetting ps, int rowIndex, int colIndex)
 		{
-			char[] speartorChars = {','};
-			string[] strColCenterOffsets = _columnCenterSpace.Split(speartorChars);
+			char[] separatorChars = {','};
+			string[] strColCenterOffsets = _columnCenterSpace.Split(separatorChars);
 			float x = _leftTopfixPointLocation.X + _firstColumnCenterHorzOffset - this._unitSize.Width / 2;
-			float y = (ps.PageSize.Height - (float)(_unitRowCount - 1) * _rowCenterSpace  - this._unitSize.Height) / 2;
+			float y = (ps.PageSize.Height - (_unitRowCount - 1) * _rowCenterSpace  - this._unitSize.Height) / 2;
 
-			y += (float)rowIndex * _rowCenterSpace;
-
-			float tempOffset = 0.0f;
+			y += rowIndex * _rowCenterSpace;
 
 			if (strColCenterOffsets.Length == 1)
 			{
 				// 说明各列所提供均为全局静态数据
-				tempOffset = Single.Parse(_columnCenterSpace, System.Globalization.CultureInfo.InvariantCulture);
-				x += (float)colIndex * tempOffset;
+				x += colIndex * Single.Parse(_columnCenterSpace, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			else
 			{
 				for(int i = 0; i < colIndex; i++)
 				{
-					tempOffset = Single.Parse(strColCenterOffsets[i], System.Globalization.CultureInfo.InvariantCulture);
-					x += tempOffset;
+					x += Single.Parse(strColCenterOffsets[i], System.Globalization.CultureInfo.InvariantCulture);
 				}
 			}
 
