@@ -541,9 +541,9 @@ namespace LabelPrint.UIControls
         {
             try
             {
-                float x = float.Parse(txtSizeWidth.Text);
-                float y = float.Parse(txtSizeHeight.Text);
-                _data.Size = new SizeF(x, y);
+                float width = float.Parse(txtSizeWidth.Text);
+                float height = float.Parse(txtSizeHeight.Text);
+                _data.Size = new SizeF(width, height);
                 return true;
             }
             catch

@@ -120,13 +120,13 @@ namespace LabelPrint.UIControls
             // No handler can be attached before the constructor returns, so the ToolChanged raised
             // here has no listener; the assignment only seeds ActiveTool with the pointer tool to
             // match the checked pointer button.
-            this.ActiveTool = LabelPrint.Controller.ControllerService.ControllerType.DynamicController;
+            this.ActiveTool = ControllerType.DynamicController;
         }
         public void ResumePointerTool()
         {
             // The tool is set, and ToolChanged raised, before the check states change, so a
             // handler still sees the previously checked button.
-            this.ActiveTool = LabelPrint.Controller.ControllerService.ControllerType.DynamicController;
+            this.ActiveTool = ControllerType.DynamicController;
             // Unchecks every ToolStripButton, the pointer included, and then checks the pointer
             // alone.
             foreach (ToolStripItem item in Items)
@@ -149,7 +149,7 @@ namespace LabelPrint.UIControls
         /// <summary>
         /// 当前模板元素工具
         /// </summary>
-        public LabelPrint.Controller.ControllerService.ControllerType ActiveTool
+        public ControllerType ActiveTool
         {
             get
             {
@@ -161,13 +161,13 @@ namespace LabelPrint.UIControls
                 // the new tool; there is no equality check, so setting the same value still
                 // notifies.
                 this._activeTool = value;
-                if ((ToolChanged != null))
+                if (ToolChanged != null)
                 {
                     ToolChanged(this, new ToolChangedEventArgs(this._activeTool));
                 }
             }
         }
-        private LabelPrint.Controller.ControllerService.ControllerType _activeTool;
+        private ControllerType _activeTool;
         #endregion
 
         /// <summary>
@@ -175,11 +175,11 @@ namespace LabelPrint.UIControls
         /// </summary>
         public class ToolChangedEventArgs
         {
-            public ToolChangedEventArgs(LabelPrint.Controller.ControllerService.ControllerType toolType)
+            public ToolChangedEventArgs(ControllerType toolType)
             {
                 _toolType = toolType;
             }
-            public LabelPrint.Controller.ControllerService.ControllerType ToolType
+            public ControllerType ToolType
             {
                 get
                 {
@@ -190,7 +190,7 @@ namespace LabelPrint.UIControls
                     this._toolType = value;
                 }
             }
-            private LabelPrint.Controller.ControllerService.ControllerType _toolType;
+            private ControllerType _toolType;
         }
 
         /// <summary>
@@ -239,22 +239,22 @@ namespace LabelPrint.UIControls
             switch (buttonText)
             {
                 case "光标":
-                    this.ActiveTool = LabelPrint.Controller.ControllerService.ControllerType.DynamicController;
+                    this.ActiveTool = ControllerType.DynamicController;
                     break;
                 case "文字":
-                    this.ActiveTool = LabelPrint.Controller.ControllerService.ControllerType.TextController;
+                    this.ActiveTool = ControllerType.TextController;
                     break;
                 case "直线":
-                    this.ActiveTool = LabelPrint.Controller.ControllerService.ControllerType.LineController;
+                    this.ActiveTool = ControllerType.LineController;
                     break; 
                 case "矩形":
-                   this.ActiveTool = LabelPrint.Controller.ControllerService.ControllerType.RectController;
+                   this.ActiveTool = ControllerType.RectController;
                     break;
                 case "图片":
-                    this.ActiveTool = LabelPrint.Controller.ControllerService.ControllerType.PictureController;
+                    this.ActiveTool = ControllerType.PictureController;
                     break;
                 case "条形码":
-                    this.ActiveTool = LabelPrint.Controller.ControllerService.ControllerType.BarCodeController;
+                    this.ActiveTool = ControllerType.BarCodeController;
                     
                     break; 
                 // An unmatched text shows a message naming it and leaves ActiveTool unchanged, so
@@ -301,7 +301,7 @@ namespace LabelPrint.UIControls
             {
                 ToolStrip toolStrip = e.ToolStrip;
                 ToolStripButton toolStripButton = e.Item as ToolStripButton;
-                Graphics e2 = e.Graphics;
+                Graphics g = e.Graphics;
                 // Items that are not ToolStripButtons get no background from this method.
                 if (toolStripButton == null)
                 {
@@ -310,7 +310,7 @@ namespace LabelPrint.UIControls
                 // The gradient runs across the strip: a horizontal strip gets a top-to-bottom
                 // gradient, a vertical one a left-to-right gradient.
                 LinearGradientMode mode = (toolStrip.Orientation != Orientation.Horizontal) ? LinearGradientMode.Horizontal : LinearGradientMode.Vertical;
-                e2.SmoothingMode = SmoothingMode.AntiAlias;
+                g.SmoothingMode = SmoothingMode.AntiAlias;
                 Rectangle rect = new Rectangle(Point.Empty, toolStripButton.Size);
                 // Unchecked buttons are painted only when hovered, with the pressed color taking
                 // over while held, or when shown in the overflow drop-down; otherwise nothing is
@@ -324,13 +324,13 @@ namespace LabelPrint.UIControls
                         {
                             baseColor = _backPressedColor;
                         }
-                        RenderBackgroundInternal(e2, rect, baseColor, _borderColor, _backNormalColor, true, mode);
+                        RenderBackgroundInternal(g, rect, baseColor, _borderColor, _backNormalColor, true, mode);
                     }
                     else if (toolStrip is ToolStripOverflow)
                     {
                         using (SolidBrush brush = new SolidBrush(_backHoverColor))
                         {
-                            e2.FillRectangle(brush, rect);
+                            g.FillRectangle(brush, rect);
                         }
                     }
                 }
@@ -339,16 +339,16 @@ namespace LabelPrint.UIControls
                     // A checked button at rest uses a lightened hover color, hovering switches to
                     // the full hover color, and pressing, tested last, wins over both;
                     // Indeterminate buttons get no background.
-                    Color color2 = ControlPaint.Light(_backHoverColor);
+                    Color checkedColor = ControlPaint.Light(_backHoverColor);
                     if (toolStripButton.Selected)
                     {
-                        color2 = _backHoverColor;
+                        checkedColor = _backHoverColor;
                     }
                     if (toolStripButton.Pressed)
                     {
-                        color2 = _backPressedColor;
+                        checkedColor = _backPressedColor;
                     }
-                    RenderBackgroundInternal(e2, rect, color2, _borderColor, _backNormalColor, true, mode);
+                    RenderBackgroundInternal(g, rect, checkedColor, _borderColor, _backNormalColor, true, mode);
                 }
             }
 
@@ -361,18 +361,18 @@ namespace LabelPrint.UIControls
                     return;
                 }
                 LinearGradientMode mode = (toolStrip.Orientation != Orientation.Horizontal) ? LinearGradientMode.Horizontal : LinearGradientMode.Vertical;
-                Graphics e2 = e.Graphics;
-                e2.SmoothingMode = SmoothingMode.AntiAlias;
+                Graphics g = e.Graphics;
+                g.SmoothingMode = SmoothingMode.AntiAlias;
                 Rectangle rect = new Rectangle(Point.Empty, dropDownItem.Size);
                 // Pressed counts only when the item has drop-down entries; a pressed item with
                 // none falls through to the hover, overflow or base cases.
                 if (dropDownItem.Pressed && dropDownItem.HasDropDownItems)
                 {
-                    RenderBackgroundInternal(e2, rect, _backPressedColor, _borderColor, _backNormalColor, true, mode);
+                    RenderBackgroundInternal(g, rect, _backPressedColor, _borderColor, _backNormalColor, true, mode);
                 }
                 else if (dropDownItem.Selected)
                 {
-                    RenderBackgroundInternal(e2, rect, _backHoverColor, _borderColor, _backNormalColor, true, mode);
+                    RenderBackgroundInternal(g, rect, _backHoverColor, _borderColor, _backNormalColor, true, mode);
                 }
                 else if (toolStrip is ToolStripOverflow)
                 {
@@ -380,7 +380,7 @@ namespace LabelPrint.UIControls
                     // back color.
                     using (SolidBrush brush = new SolidBrush(_backNormalColor))
                     {
-                        e2.FillRectangle(brush, rect);
+                        g.FillRectangle(brush, rect);
                     }
                 }
                 else
@@ -400,7 +400,7 @@ namespace LabelPrint.UIControls
                     base.OnRenderSplitButtonBackground(e);
                     return;
                 }
-                Graphics e2 = e.Graphics;
+                Graphics g = e.Graphics;
                 LinearGradientMode mode = (toolStrip.Orientation != Orientation.Horizontal) ? LinearGradientMode.Horizontal : LinearGradientMode.Vertical;
                 Rectangle rect = new Rectangle(Point.Empty, button.Size);
                 // The arrow uses the foreground color while the strip is enabled and the system
@@ -416,38 +416,38 @@ namespace LabelPrint.UIControls
                     Rectangle buttonBounds = button.ButtonBounds;
                     Padding padding = (button.RightToLeft == RightToLeft.Yes) ? new Padding(0, 1, 1, 1) : new Padding(1, 1, 0, 1);
                     buttonBounds = DeflateRect(buttonBounds, padding);
-                    RenderBackgroundInternal(e2, rect, _backHoverColor, _borderColor, _backNormalColor, true, mode);
+                    RenderBackgroundInternal(g, rect, _backHoverColor, _borderColor, _backNormalColor, true, mode);
                     buttonBounds.Inflate(-1, -1);
                     // Clipping keeps the pressed gradient and its border inside the main part;
                     // ResetClip restores full drawing before the splitter line.
-                    e2.SetClip(buttonBounds);
-                    RenderBackgroundInternal(e2, buttonBounds, _backPressedColor, _borderColor, _backNormalColor, true, mode);
-                    e2.ResetClip();
+                    g.SetClip(buttonBounds);
+                    RenderBackgroundInternal(g, buttonBounds, _backPressedColor, _borderColor, _backNormalColor, true, mode);
+                    g.ResetClip();
                     using (Pen pen = new Pen(_borderColor))
                     {
-                        e2.DrawLine(pen, button.SplitterBounds.Left, button.SplitterBounds.Top, button.SplitterBounds.Left, button.SplitterBounds.Bottom);
+                        g.DrawLine(pen, button.SplitterBounds.Left, button.SplitterBounds.Top, button.SplitterBounds.Left, button.SplitterBounds.Bottom);
                     }
-                    DrawArrow(new ToolStripArrowRenderEventArgs(e2, button, button.DropDownButtonBounds, color, ArrowDirection.Down));
+                    DrawArrow(new ToolStripArrowRenderEventArgs(g, button, button.DropDownButtonBounds, color, ArrowDirection.Down));
                 }
                 else if (button.Pressed || button.DropDownButtonPressed)
                 {
                     // A pressed drop-down half, or a pressed item, paints the whole button in the
                     // pressed color with no splitter line.
-                    RenderBackgroundInternal(e2, rect, _backPressedColor, _borderColor, _backNormalColor, true, mode);
-                    DrawArrow(new ToolStripArrowRenderEventArgs(e2, button, button.DropDownButtonBounds, color, ArrowDirection.Down));
+                    RenderBackgroundInternal(g, rect, _backPressedColor, _borderColor, _backNormalColor, true, mode);
+                    DrawArrow(new ToolStripArrowRenderEventArgs(g, button, button.DropDownButtonBounds, color, ArrowDirection.Down));
                 }
                 else if (button.Selected)
                 {
-                    RenderBackgroundInternal(e2, rect, _backHoverColor, _borderColor, _backNormalColor, true, mode);
+                    RenderBackgroundInternal(g, rect, _backHoverColor, _borderColor, _backNormalColor, true, mode);
                     using (Pen pen2 = new Pen(_borderColor))
                     {
-                        e2.DrawLine(pen2, button.SplitterBounds.Left, button.SplitterBounds.Top, button.SplitterBounds.Left, button.SplitterBounds.Bottom);
+                        g.DrawLine(pen2, button.SplitterBounds.Left, button.SplitterBounds.Top, button.SplitterBounds.Left, button.SplitterBounds.Bottom);
                     }
-                    DrawArrow(new ToolStripArrowRenderEventArgs(e2, button, button.DropDownButtonBounds, color, ArrowDirection.Down));
+                    DrawArrow(new ToolStripArrowRenderEventArgs(g, button, button.DropDownButtonBounds, color, ArrowDirection.Down));
                 }
                 else
                 {
-                    DrawArrow(new ToolStripArrowRenderEventArgs(e2, button, button.DropDownButtonBounds, color, ArrowDirection.Down));
+                    DrawArrow(new ToolStripArrowRenderEventArgs(g, button, button.DropDownButtonBounds, color, ArrowDirection.Down));
                 }
             }
 
@@ -456,7 +456,7 @@ namespace LabelPrint.UIControls
             {
                 ToolStrip toolStrip = e.ToolStrip;
                 Rectangle contentRectangle = e.Item.ContentRectangle;
-                Graphics e2 = e.Graphics;
+                Graphics g = e.Graphics;
                 Color baseColor = _baseColor;
                 if (toolStrip is ToolStripDropDown)
                 {
@@ -467,7 +467,7 @@ namespace LabelPrint.UIControls
                     contentRectangle.Width -= (OffsetMargin + 4);
                     baseColor = _dropDownImageSeparatorColor;
                 }
-                this.RenderSeparatorLine(e2, contentRectangle, baseColor, _backNormalColor, Color.Snow, e.Vertical);
+                this.RenderSeparatorLine(g, contentRectangle, baseColor, _backNormalColor, Color.Snow, e.Vertical);
             }
 
             private void SetColorScheme_Yellow()
@@ -561,7 +561,7 @@ namespace LabelPrint.UIControls
                 // With this blend, factor 1 (backColor) sits at both ends and factor 0 (baseColor)
                 // at the middle, so the line fades out symmetrically from its center whatever the
                 // 180° direction.
-                using (LinearGradientBrush brush2 = new LinearGradientBrush(rect, baseColor, backColor, (float)180f))
+                using (LinearGradientBrush brush2 = new LinearGradientBrush(rect, baseColor, backColor, 180f))
                 {
                     Blend blend = new Blend();
                     blend.Positions = new float[] { 0f, 0.2f, 0.5f, 0.8f, 1f };
