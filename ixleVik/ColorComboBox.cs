@@ -297,7 +297,7 @@ namespace ixleVik
             {
                 return;
             }
-            ColorInfo ci=(ColorInfo)Items[e.Index];
+            ColorInfo colorInfo=(ColorInfo)Items[e.Index];
             // The background goes first so that a selected row's highlight lies under the swatch
             // and the text.
             e.DrawBackground();
@@ -309,26 +309,26 @@ namespace ixleVik
             // 15-pixel-high item at Y 30 it starts at Y 32 with height 10, and DrawRectangle's
             // outline reaches one pixel further, to Y 42.
             r.Height=e.Bounds.Height-5;
-            using(SolidBrush swatch=new SolidBrush(ci.Color))
+            using(SolidBrush swatch=new SolidBrush(colorInfo.Color))
             {
                 e.Graphics.FillRectangle(swatch,r);
             }
             e.Graphics.DrawRectangle(SystemPens.WindowText,r);
-            Brush tb;
+            Brush textBrush;
             // Selected rows use the system highlight-text brush so the name stays readable on the
             // highlight that DrawBackground painted.
             if((e.State & DrawItemState.Selected)!=0)
             {
-                tb=SystemBrushes.HighlightText;
+                textBrush=SystemBrushes.HighlightText;
             }
             else
             {
-                tb=SystemBrushes.WindowText;
+                textBrush=SystemBrushes.WindowText;
             }
             // The text starts at r.X, which already holds Bounds.X, plus the swatch width plus 2;
             // with a Bounds.X of 0 that is 22. It is centred vertically by integer division: an item height of 15
             // and a font height of 13 give an offset of 1.
-            e.Graphics.DrawString(ci.Text,this.Font,tb,r.X+r.Width+2,e.Bounds.Y+(e.Bounds.Height-this.Font.Height)/2);
+            e.Graphics.DrawString(colorInfo.Text,this.Font,textBrush,r.X+r.Width+2,e.Bounds.Y+(e.Bounds.Height-this.Font.Height)/2);
             if((e.State & DrawItemState.NoFocusRect)==0)
             {
                 e.DrawFocusRectangle();

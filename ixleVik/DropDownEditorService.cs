@@ -27,12 +27,11 @@ namespace ixleVik
 
         public object GetService(Type serviceType)
         {
-            object retVal = null;
             if (serviceType.Equals(typeof(IWindowsFormsEditorService)))
             {
-                retVal = this;
+                return this;
             }
-            return retVal;
+            return null;
         }
 
         #endregion

@@ -58,10 +58,10 @@ namespace ixleVik
 			try
 			{
 				CreateEditor();
-				object o = _editor.EditValue(this._editorService, this.Value);
-				if (o != null && !this._editorService.Canceled)
+				object newValue = _editor.EditValue(this._editorService, this.Value);
+				if (newValue != null && !this._editorService.Canceled)
 				{
-					this.Value = o;
+					this.Value = newValue;
 				}
 				this.dropDownButton.DropDownOver();
 			}
@@ -143,25 +143,25 @@ namespace ixleVik
 			}
 			else if (this._valueType == TValueType.Anchor)
 			{
-				string s = ""; string p = "";
+				string text = ""; string separator = "";
 				AnchorStyles anchor = (AnchorStyles)this._value;
 				if ((anchor & AnchorStyles.Left) == AnchorStyles.Left)
 				{
-					s += p + "左"; p = " | ";
+					text += separator + "左"; separator = " | ";
 				}
 				if ((anchor & AnchorStyles.Top) == AnchorStyles.Top)
 				{
-					s += p + "顶"; p = " | ";
+					text += separator + "顶"; separator = " | ";
 				}
 				if ((anchor & AnchorStyles.Right) == AnchorStyles.Right)
 				{
-					s += p + "右"; p = " | ";
+					text += separator + "右"; separator = " | ";
 				}
 				if ((anchor & AnchorStyles.Bottom) == AnchorStyles.Bottom)
 				{
-					s += p + "底"; p = " | ";
+					text += separator + "底"; separator = " | ";
 				}
-				this.lblText.Text = s;
+				this.lblText.Text = text;
 			}
 		}
 

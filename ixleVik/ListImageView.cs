@@ -17,7 +17,7 @@ namespace ixleVik
             this._hitSpace = 4;
             this._hitTextHeight = MeasureTextHeight();
             this._hitTextPrefix = "截图";
-            this._HitNumberLength = 3;
+            this._hitNumberLength = 3;
             this._showPopuMenu = false;
             this._imageList = new List<ImageInfo>();
             this._activeImageIndex = -1;
@@ -31,7 +31,7 @@ namespace ixleVik
         private int _hitSpace;
         private int _hitTextHeight;
         private string _hitTextPrefix;
-        private int _HitNumberLength;
+        private int _hitNumberLength;
         private bool _showPopuMenu;
         private List<ImageInfo> _imageList = new List<ImageInfo>();
 
@@ -230,14 +230,14 @@ namespace ixleVik
             this.ResetScrollSize();
             this.Invalidate();
             this._activeImageIndex = -1;
-            if ( _imageIndexChange != null ) _imageIndexChange( this, new IndexEventArgs( this._activeImageIndex ) ); ;
+            if ( _imageIndexChange != null ) _imageIndexChange( this, new IndexEventArgs( this._activeImageIndex ) );
         }
 
         public bool MoveImageUp()
         {
             if ( this._activeImageIndex <= 0 ) return false;
             this.MoveUpOrDown( -1 );
-            if ( _imageIndexChange != null ) _imageIndexChange( this, new IndexEventArgs( this._activeImageIndex ) ); ;
+            if ( _imageIndexChange != null ) _imageIndexChange( this, new IndexEventArgs( this._activeImageIndex ) );
             return true;
         }
 
@@ -356,7 +356,7 @@ namespace ixleVik
             if ( this._arrangeDirection == Direction.Vert )
             {
                 regionW = this.ClientSize.Width - 2 * this._sepSpace;
-                float bmpScale = (float)regionW / (float)imgInfo.BMP.Width;
+                float bmpScale = (float)regionW / imgInfo.BMP.Width;
                 bmpH = (int)( imgInfo.BMP.Height * bmpScale );
                 imgInfo.OutlineBitmapRect = new Rectangle( p, new Size( regionW, bmpH ) );
                 regionH = bmpH + this._hitSpace + this._hitTextHeight;
@@ -365,7 +365,7 @@ namespace ixleVik
             else
             {
                 regionW = this.ClientSize.Height - 2 * this._sepSpace - this._hitSpace - this._hitTextHeight;
-                float bmpScale = (float)regionW / (float)imgInfo.BMP.Height;
+                float bmpScale = (float)regionW / imgInfo.BMP.Height;
                 bmpW = (int)( imgInfo.BMP.Width * bmpScale );
                 imgInfo.OutlineBitmapRect = new Rectangle( p, new Size( bmpW, regionW ) );
                 regionH = regionW + this._hitSpace + this._hitTextHeight;
@@ -546,15 +546,14 @@ namespace ixleVik
                 }
                 newKey += 1;
             }
-            return this._hitTextPrefix + NativeMethode.BuildFixLenStr( newKey, this._HitNumberLength, "0", NativeMethode.TDirection.Forward );
+            return this._hitTextPrefix + NativeMethode.BuildFixLenStr( newKey, this._hitNumberLength, "0", NativeMethode.TDirection.Forward );
         }
 
         private int HitTest( Point p )
         {
             if ( _imageList == null || _imageList.Count == 0 ) return -1;
             Point curPos = new Point( p.X - this.AutoScrollPosition.X, p.Y - this.AutoScrollPosition.Y );
-            int i;
-            for ( i = 0; i < _imageList.Count; i++ )
+            for ( int i = 0; i < _imageList.Count; i++ )
             {
                 if ( _imageList[i].HitIn( curPos ) ) return i;
             }
@@ -564,17 +563,17 @@ namespace ixleVik
 
         public class ImageInfo
         {
-            private string _iD;
+            private string _id;
             private string _title;
-            private Bitmap _bMP;
+            private Bitmap _bmp;
             private Rectangle _outlineBitmapRect;
             private Rectangle _outlineRegionBound;
 
             public ImageInfo( string id, Bitmap bmp )
             {
-                _iD = id;
+                _id = id;
                 _title = id;
-                _bMP = bmp;
+                _bmp = bmp;
                 _outlineBitmapRect = new Rectangle();
                 _outlineRegionBound = new Rectangle();
             }
@@ -587,7 +586,7 @@ namespace ixleVik
 
             public string ID
             {
-                get { return _iD; }
+                get { return _id; }
             }
 
             public string Title
@@ -598,8 +597,8 @@ namespace ixleVik
 
             public Bitmap BMP
             {
-                get { return _bMP; }
-                set { _bMP = value; }
+                get { return _bmp; }
+                set { _bmp = value; }
             }
 
             public Rectangle OutlineBitmapRect

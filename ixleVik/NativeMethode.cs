@@ -3,7 +3,6 @@
  * or after it.
  */
 using System;
-using System.Resources;
 namespace ixleVik
 {
 	public class NativeMethode
@@ -18,31 +17,30 @@ namespace ixleVik
 
 		{
      
-			string targ = System.Convert.ToString(srcObj);
-			string tmpAdd = "" ;
-			int addLen=0;
-			addLen = length-targ.Length;
+			string text = System.Convert.ToString(srcObj);
+			string padding = "" ;
+			int addLen = length-text.Length;
 			if( addLen<=0 )
 
 			{
-				return targ;
+				return text;
 			}
         
 			for( int i=0 ; i<addLen ; i++)
 
 			{
-				tmpAdd+=addChar;
+				padding+=addChar;
 			}
 
 			// Backward appends the padding and Forward prepends it: (42, 5, "0", Forward) gives
 			// "00042".
 			if( direction==TDirection.Backward)
 
-				targ+=tmpAdd;
+				text+=padding;
 
 			else
-				targ=tmpAdd+targ;
-			 return targ; 
+				text=padding+text;
+			 return text; 
 		}
 		#endregion
 

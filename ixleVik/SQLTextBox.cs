@@ -71,37 +71,37 @@ namespace ixleVik
 		/// </summary>
 		private void ChangeStyle(string text,Color color)
 		{
-			int Sindex;
+			int index;
 			if(text.Length==1)
 			{
-				Sindex=Find(text,0,-1,RichTextBoxFinds.None);
+				index=Find(text,0,-1,RichTextBoxFinds.None);
 			}
 			else
 			{
-				Sindex=Find(text,0,-1,RichTextBoxFinds.WholeWord);
+				index=Find(text,0,-1,RichTextBoxFinds.WholeWord);
 			}
 
 			if(boldFont==null||boldFont.Name!=this.Font.Name||boldFont.Size!=this.Font.Size)
 			{
 				boldFont=new Font(this.Font.Name,this.Font.Size,FontStyle.Bold);
 			}
-			while(Sindex>=0)
+			while(index>=0)
 			{
-				Select(Sindex,text.Length);
+				Select(index,text.Length);
 				SelectionColor=color;
 				SelectionFont=boldFont;
-				Sindex++;
-				if(Sindex+text.Length >Text.Length)
+				index++;
+				if(index+text.Length >Text.Length)
 				{
 					break;
 				}
 				if(text.Length==1)
 				{
-					Sindex=Find(text,Sindex,-1,RichTextBoxFinds.None);
+					index=Find(text,index,-1,RichTextBoxFinds.None);
 				}
 				else
 				{
-					Sindex=Find(text,Sindex,-1,RichTextBoxFinds.WholeWord);
+					index=Find(text,index,-1,RichTextBoxFinds.WholeWord);
 				}
 			}
 		}
@@ -111,18 +111,18 @@ namespace ixleVik
 			// Message 11 is sent here with wParam 0, and with wParam 1 on both return paths, so
 			// every exit pairs the two sends.
 			SendMessage(this.Handle,11,0,IntPtr.Zero);
-			int Cpt=SelectionStart;
+			int caret=SelectionStart;
 			SelectAll();
 			SelectionFont=this.Font;
 			SelectionColor=Color.Black;
 			if(!IsFormat)
 			{
-				Select(Cpt,0);
+				Select(caret,0);
 				SendMessage(this.Handle,11,1,IntPtr.Zero);
 				Refresh();
 				return;
 			}
-			Select(Cpt,0);
+			Select(caret,0);
 			Color c=Color.Blue;
 			ChangeStyle("select",c);
 			ChangeStyle("from",c);
@@ -159,7 +159,7 @@ namespace ixleVik
 			ChangeStyle("top",c);
 			ChangeStyle("if",c);
 			ChangeStyle("exists",c);
-			Select(Cpt,0);
+			Select(caret,0);
 			// Setting the colour on the empty selection at the caret makes newly typed text black
 			// instead of taking the colour of a keyword beside it.
 			SelectionColor=Color.Black;
@@ -193,13 +193,13 @@ namespace ixleVik
 			// Inserts at SelectionStart without removing any selected text. The caret is then
 			// moved past the insertion because the Text setter leaves it at the end. For "ab" with
 			// the caret at 1, inserting "X" gives "aXb" with the caret at 2.
-			int locat = this.SelectionStart;
+			int caret = this.SelectionStart;
 			System.Text.StringBuilder sb = new System.Text.StringBuilder();
-			sb.Append(this.Text.Substring(0,locat));
+			sb.Append(this.Text.Substring(0,caret));
 			sb.Append(text);
-			sb.Append(this.Text.Substring(locat));
+			sb.Append(this.Text.Substring(caret));
 			this.Text = sb.ToString();
-			this.Select(locat + text.Length,0);
+			this.Select(caret + text.Length,0);
 		}
 		
 		protected override void OnTextChanged(EventArgs e)
